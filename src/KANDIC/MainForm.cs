@@ -286,7 +286,7 @@ namespace KANDIC
 					conn.ConnectionString = DateSource;
 					conn.SetPassword(DsPasswd);
 					conn.Open();
-					if (localFont=="ipamas"){
+					if (localFont=="IPAMAS"){
 						using (SQLiteCommand command = conn.CreateCommand()){
 							command.CommandText = "SELECT GAIJI FROM widemas where UCS = @ucs" ;
 							command.Parameters.AddWithValue("@ucs", Ccod);
