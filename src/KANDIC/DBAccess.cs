@@ -128,11 +128,22 @@ namespace KANDIC{
             // ユニコードの形式を整える
             UCODE = UCODE.Replace("U+","");
             UCODE = "U+" + UCODE;
+            String RtnChar = "";
             try {
                 SQLiteCommand Command = Conn.CreateCommand();
-                Command.CommandText = "select ";
+                Command.CommandText = "select UCS, IVS from widemas where UCS = @ucs order by IVS desc";
+                Command.Parameters.AddWithValue("@ucs", UCODE);
+                using (SQLiteDataReader reader = Command.ExecuteReader()){
+                    if (reader.Read() == true){
+                        RtnChar = Char.ConvertFromUtf32(Convert.ToInt32(reader["UCS"].ToString().Substring(2), 16));
+                        if (reader["IVS"].ToString() != ""){
+                            RtnChar += Char.ConvertFromUtf32(Convert.ToInt32(reader["IVS"].ToString(), 16));
+                        }
+                    }
+                }
+                Command.Dispose();
             }catch{}
-            return "RETURNCHAR";
+            return RtnChar;
         }
     }
 }
