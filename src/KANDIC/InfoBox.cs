@@ -76,7 +76,7 @@ namespace KANDIC
 		{
 			this.Text = Title;
 			this.FormBorderStyle = FormBorderStyle.FixedDialog;
-			this.StartPosition = FormStartPosition.CenterParent;
+			this.StartPosition = FormStartPosition.CenterScreen;
 			this.MaximizeBox = false;
 			this.MinimizeBox = false;
 			Message = new Label();
