@@ -6,7 +6,7 @@ class IPAVerUp
 {
 	static void Main()
 	{
-		string trace = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "IPAVerUp.txt");
+		string trace = Path.Combine(Environment.GetEnvironmentVariable("USERPROFILE"), "kanjihakase", "IPAVerUp.txt");
 		File.WriteAllText(trace, "IPAVerUp ran " + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + "\n");
 	}
 }
