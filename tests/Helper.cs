@@ -53,12 +53,13 @@ static class Helper
 	}
 
 	static readonly List<Form> Made = new List<Form>();
+	public static List<string> StartBoxes;
 
-	// the window as Program starts it
+	// the window as Program starts it; StartBoxes holds the boxes it showed
 	public static MainForm Start()
 	{
 		MainForm form = null;
-		Boxes(() => { form = new MainForm(); Made.Add(form); form.Show(); });
+		StartBoxes = Boxes(() => { form = new MainForm(); Made.Add(form); form.Show(); });
 		return form;
 	}
 
