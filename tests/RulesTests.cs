@@ -1,3 +1,5 @@
+using System.Linq;
+using System.Windows.Forms;
 using KANDIC;
 using Xunit;
 using static Helper;
@@ -39,5 +41,18 @@ public class RulesTests : WindowTests
 		var second = new Register();
 		Assert.True(second.Status);
 		Assert.Equal("x", second.strGet("Custkey"));
+	}
+
+	[Fact]
+	public void InfoBoxButtonsAndReleaseImage()
+	{
+		var yn = new InfoBox("t", "m", "YN", "J").Controls.OfType<Button>().ToList();
+		Assert.Equal(new[] { "はい:OK", "いいえ:No" }, yn.Select(b => b.Text + ":" + b.DialogResult));
+		var ok = new InfoBox("t", "m", "Y", "A");
+		Assert.Equal(DialogResult.OK, ok.Controls.OfType<Button>().Single().DialogResult);
+		Assert.Empty(ok.Controls.OfType<PictureBox>());
+		var release = new InfoBox("t", "m", "Y", "6.2");
+		Assert.NotNull(release.Controls.OfType<PictureBox>().Single().Image);
+		Assert.Contains(release.Controls.OfType<Label>(), l => l.Text == "Rel.6.2");
 	}
 }
