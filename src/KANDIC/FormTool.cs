@@ -36,6 +36,7 @@ namespace KANDIC
 			Page.Name = "Page";
 			Page.Multiline = true;
 			Page.ReadOnly = true;
+			Page.TabStop = false;
 			Page.ScrollBars = ScrollBars.Vertical;
 			Page.Dock = DockStyle.Fill;
 			Page.Font = new Font("IPAmj明朝", 12);
