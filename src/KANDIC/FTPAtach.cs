@@ -38,12 +38,7 @@ namespace KANDIC
 		// ftp のテキストファイルの中身、失敗は空文字
 		public string VerCHK(string url)
 		{
-			try {
-				return Client().DownloadString(url).Trim();
-			}
-			catch {
-				return "";
-			}
+			return Fetch(url);
 		}
 
 		// url を target に保存して target を返す、失敗は空文字
@@ -61,17 +56,28 @@ namespace KANDIC
 		// http の応答(日付)、失敗は空文字
 		public string GetUrlDate(string url)
 		{
-			return VerCHK(url);
+			return Fetch(url);
 		}
 
 		// 利用の記録、失敗は無視
 		public void Counter(string kind, string value)
 		{
-			GetUrlDate("http://" + Server + "/ipa/counter.php?kind=" + Uri.EscapeDataString(kind) +
+			Fetch("http://" + Server + "/ipa/counter.php?kind=" + Uri.EscapeDataString(kind) +
 						"&value=" + Uri.EscapeDataString(value));
 		}
 
-		public static WebClient Client()
+		// url の中身(前後の空白なし)、失敗は空文字
+		public static string Fetch(string url)
+		{
+			try {
+				return Client().DownloadString(url).Trim();
+			}
+			catch {
+				return "";
+			}
+		}
+
+		private static WebClient Client()
 		{
 			WebClient WebCli = new WebClient();
 			WebCli.Credentials = Account;

@@ -40,10 +40,8 @@ namespace KANDIC
 			Page.ScrollBars = ScrollBars.Vertical;
 			Page.Dock = DockStyle.Fill;
 			Page.Font = new Font("IPAmj明朝", 12);
-			try {
-				Page.Text = FTPAtach.Client().DownloadString(url);
-			}
-			catch {
+			Page.Text = FTPAtach.Fetch(url);
+			if (Page.Text == "") {
 				Page.Text = "ページを取得できませんでした。";
 			}
 			this.Controls.Add(Page);

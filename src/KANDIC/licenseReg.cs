@@ -48,8 +48,7 @@ namespace KANDIC
 
 			// 認証サーバに問い合わせ、OK のときだけ登録する
 			Register Regi = new Register();
-			FTPAtach FTP = new FTPAtach();
-			string answer = FTP.GetUrlDate("http://" + FTPAtach.Server + "/ipa/license.php?key=" +
+			string answer = FTPAtach.Fetch("http://" + FTPAtach.Server + "/ipa/license.php?key=" +
 							Uri.EscapeDataString(key) + "&mac=" + Uri.EscapeDataString(Regi.strGet("Macaddr")));
 			if (answer != "OK") {
 				form = new InfoBox("ライセンス認証", "ライセンスは認証されませんでした", "Y", "J");
