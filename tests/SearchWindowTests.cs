@@ -134,6 +134,9 @@ public class SearchWindowTests : WindowTests
 		Assert.Contains("U+6D77", details);
 		Assert.Contains("[音]・かい・", details);
 		Assert.Contains("部首 水", details);
+		Fresh();
+		Scalar("delete from CONSTANT");
+		Assert.Contains("漢字が選択されていません", Click(Start(), "toolStripCopy_Click").Single());
 	}
 
 	[Fact]

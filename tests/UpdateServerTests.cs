@@ -74,6 +74,15 @@ public class UpdateServerTests : WindowTests
 		}
 		Assert.Contains("最新のバージョンは6.1です", Click(form, "MenuItemVerUp_Click", DialogResult.No).Single());
 		Assert.False(form.IsDisposed);
+		string zip = Path.Combine(Stubs, "www/ipa/exec/IPAVerUp.zip");
+		byte[] updater = File.ReadAllBytes(zip);
+		File.WriteAllText(zip, "not a zip");
+		try {
+			Assert.Contains("はありません", Click(form, "MenuItemVerUp_Click").Last());
+		} finally {
+			File.WriteAllBytes(zip, updater);
+		}
+		Assert.False(form.IsDisposed);
 		Click(form, "MenuItemVerUp_Click");
 		Assert.True(form.IsDisposed);
 		for (int i = 0; i < 100 && !File.Exists(trace); i++) { Thread.Sleep(100); }

@@ -596,7 +596,7 @@ namespace KANDIC
 			PickUpCharInfo Char = new PickUpCharInfo(wchr, MASTERTABLE);
 			YomiGana = Char.YomiGana ;
 
-			decimal dbver = decimal.Parse(Current);
+			decimal dbver = (Current == "") ? 0m : decimal.Parse(Current);
 			if (dbver >= 5.0m)
 			{
 				if (YomiGana != "")
@@ -749,6 +749,7 @@ namespace KANDIC
 						catch {
 							form = new InfoBox(ResStr, Target1 + "はありません", "Y", "J");
 							form.ShowDialog();
+							return;
 						}
 
 						string vwork = Dest1 + @"\IPAVerUp.exe";
