@@ -38,6 +38,7 @@ namespace KANDIC{
                 clsInfo = new InfoBox(MsgTtl, MsgStr, "Y", "A");
                 clsInfo.ShowDialog();
                 DbResult = 0;
+                WebCli.Dispose();
                 return;
             }
             WebCli.Dispose();
@@ -88,7 +89,7 @@ namespace KANDIC{
 
                         InfoBox clsInfo = new InfoBox(Mtitle, Mstr, "Y", "A");
                         clsInfo.ShowDialog();
-                        St_SJiS = "U+FFFF";
+                        UCODE = "U+FFFF";
                     }
 
                     Command.Dispose();          //command destroy

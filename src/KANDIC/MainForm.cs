@@ -725,9 +725,7 @@ namespace KANDIC
 						this.Refresh();
 						Target1 = FTP.DownLoad(TargetUrl, Target1);
 
-						if (Target1 == "") {
-							result = false;
-						}
+						result = (Target1 != "");
 
 						label_WaitFor.Visible = false;
 
@@ -740,11 +738,10 @@ namespace KANDIC
 
 						try {
 
-							ZipFile zip = new ZipFile(Target1, System.Text.Encoding.GetEncoding("shift-jis"));
-
-							// 展開
-							zip.ExtractAll(Dest1, ExtractExistingFileAction.OverwriteSilently);
-							zip.Dispose();
+							using (ZipFile zip = new ZipFile(Target1, System.Text.Encoding.GetEncoding("shift-jis"))) {
+								// 展開
+								zip.ExtractAll(Dest1, ExtractExistingFileAction.OverwriteSilently);
+							}
 						}
 						catch {
 							form = new InfoBox(ResStr, Target1 + "はありません", "Y", "J");
@@ -777,6 +774,7 @@ namespace KANDIC
 
 			try {
 				reader = command.ExecuteReader();
+				reader.Close();
 			}
             catch (SQLiteException ) {
 				command.CommandText = "DROP TABLE IF EXISTS CONSTANT;";
@@ -806,6 +804,7 @@ namespace KANDIC
 	                string ResStr2 = "ＤＢエラー";
 	                string ResStr3 = "リリース情報取得に失敗しました";
 	                form = new InfoBox(ResStr2, ResStr3, "Y", "J");
+	                form.ShowDialog();
                 }
 				command.Dispose();
 
@@ -926,10 +925,11 @@ else {
 
 private int CharWidth(string STR)
 {
-	Bitmap bmp = new Bitmap(PictureBox2.Width, PictureBox2.Height );
-	Graphics PicGra = Graphics.FromImage( bmp );
-	Font flagfont = new System.Drawing.Font(FontList , 25.0f );
-	return TextRenderer.MeasureText(PicGra, STR, flagfont).Width;
+	using (Bitmap bmp = new Bitmap(PictureBox2.Width, PictureBox2.Height ))
+	using (Graphics PicGra = Graphics.FromImage( bmp ))
+	using (Font flagfont = new System.Drawing.Font(FontList , 25.0f )) {
+		return TextRenderer.MeasureText(PicGra, STR, flagfont).Width;
+	}
 }
 
 private void FontCombo_SelectedIndexChanged(object sender, System.EventArgs e)
@@ -1141,13 +1141,13 @@ private void FontCombo_SelectedIndexChanged(object sender, System.EventArgs e)
                 //DB入れ替え
 				DbUpdateExe DBU = new DbUpdateExe(chk);
 				Register Regi = new Register();
-				Regi.strSet("DataBaseVersion", chk);
 
 				if (DBU.DbResult == 1)
 				{
+					Regi.strSet("DataBaseVersion", chk);
 					DbUpdate.Visible = false;
+					label2.Text = "Ver." + VerStr + "Rel." + chk + ")";
 				}
-				label2.Text = "Ver." + VerStr + "Rel." + chk + ")";
 			}
 
 			FTP.Counter("DbRel", chk);
