@@ -85,7 +85,7 @@ static class Helper
 
 	public static string Scalar(string sql)
 	{
-		using (var conn = new SQLiteConnection(new SqliteDBInfo().DateSource)) {
+		using (var conn = new SQLiteConnection(new SqliteDBInfo().DataSource)) {
 			conn.SetPassword(new SqliteDBInfo().DsPasswd);
 			conn.Open();
 			using (var command = conn.CreateCommand()) {

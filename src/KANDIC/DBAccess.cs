@@ -6,13 +6,13 @@ using System.IO;
 namespace KANDIC{
 	// SQLiteのDB情報格納クラス
 	public class SqliteDBInfo{
-		public string DateSource = "";
+		public string DataSource = "";
 		public string DsPasswd = "";
 		
 		public SqliteDBInfo(){
 			string DbPath = "KanjiMaster.DB";
 
-			DateSource = "Data Source=" + DbPath;
+			DataSource = "Data Source=" + DbPath;
 			DsPasswd = "password=[DB_PASSWORD_PLACEHOLDER]";
 		}
 	}
@@ -68,7 +68,7 @@ namespace KANDIC{
 			}
 			SqliteDBInfo SqDb = new SqliteDBInfo();
 			using(SQLiteConnection Conn = new SQLiteConnection()){
-				Conn.ConnectionString = SqDb.DateSource;   //DB接続名の指定
+				Conn.ConnectionString = SqDb.DataSource;   //DB接続名の指定
 				Conn.SetPassword(SqDb.DsPasswd);            //パスワードの指定
 				Conn.Open();                                //DB Open
 
@@ -119,7 +119,7 @@ namespace KANDIC{
         public CharCodeInfo () {
             Conn = new System.Data.SQLite.SQLiteConnection();
             DBinf = new SqliteDBInfo();
-            Conn.ConnectionString = DBinf.DateSource;   //DB接続名の指定
+            Conn.ConnectionString = DBinf.DataSource;   //DB接続名の指定
             Conn.SetPassword(DBinf.DsPasswd);            //パスワードの指定
             Conn.Open();                                //DB Open
         }

@@ -37,7 +37,7 @@ namespace KANDIC
 		public 	String 			MASTERTABLE = "";
 
 		public 	String 			WhereSubStr = "";
-		public String			DateSource = "";
+		public String			DataSource = "";
 		public String			DbFolder = "";
 		public String			DsPasswd = "";
 		public String			Title = "";
@@ -115,10 +115,10 @@ namespace KANDIC
 
 			InitializeComponent();
 			VerStr       = "6.0";
-            SqliteDBInfo chk = new SqliteDBInfo();
+            SqliteDBInfo SqDb = new SqliteDBInfo();
 			DbFile 		 = "KanjiMaster.DB";
-            DateSource = chk.DateSource;
-			DsPasswd	=	chk.DsPasswd;
+            DataSource = SqDb.DataSource;
+			DsPasswd	=	SqDb.DsPasswd;
 
             if (!File.Exists(DbFile)) {
                 BadUser();
@@ -283,7 +283,7 @@ namespace KANDIC
 				Ccod = "U+" + Ccod;
 
 				using (SQLiteConnection conn = new SQLiteConnection()){
-					conn.ConnectionString = DateSource;
+					conn.ConnectionString = DataSource;
 					conn.SetPassword(DsPasswd);
 					conn.Open();
 					if (localFont=="IPAMAS"){
@@ -355,7 +355,7 @@ namespace KANDIC
 			}
 
 			using (SQLiteConnection conn = new SQLiteConnection()){
-				conn.ConnectionString = DateSource;
+				conn.ConnectionString = DataSource;
 				conn.SetPassword(DsPasswd);
 				conn.Open();
 				string orderby = "";
@@ -450,7 +450,7 @@ namespace KANDIC
 
 				using (SQLiteConnection conn = new SQLiteConnection())
 				{
-					conn.ConnectionString = DateSource;
+					conn.ConnectionString = DataSource;
 					conn.SetPassword(DsPasswd);
 					conn.Open();
 
@@ -593,30 +593,30 @@ namespace KANDIC
 				lenchk = wtyp.Length;
 			}
 
-			PickUpCharInfo Char = new PickUpCharInfo(wchr, MASTERTABLE);
-			YomiGana = Char.YomiGana ;
+			PickUpCharInfo CharInfo = new PickUpCharInfo(wchr, MASTERTABLE);
+			YomiGana = CharInfo.YomiGana ;
 
 			decimal dbver = (Current == "") ? 0m : decimal.Parse(Current);
 			if (dbver >= 5.0m)
 			{
 				if (YomiGana != "")
 				{
-					YomiGana = "[音]" + Char.YomiGana.Replace("$", "\r\n[訓] ");
+					YomiGana = "[音]" + CharInfo.YomiGana.Replace("$", "\r\n[訓] ");
 				}
 				else
 				{
 					YomiGana = "  未詳";
 				}
 			}
-			BusyuYomi = Char.BusyuYomi ;
-			SokakuSu = Char.Sokaku ;
-			BusyuSokaku = Char.BusyuSokaku;
-			BUSYUIMG = Char.BUSYUIMG;
-			UNICODE = Char.UNICODE ;
-			IVSHEX = Char.IVSCODE ;
-			GAIJI = Char.GAIJI ;
+			BusyuYomi = CharInfo.BusyuYomi ;
+			SokakuSu = CharInfo.Sokaku ;
+			BusyuSokaku = CharInfo.BusyuSokaku;
+			BUSYUIMG = CharInfo.BUSYUIMG;
+			UNICODE = CharInfo.UNICODE ;
+			IVSHEX = CharInfo.IVSCODE ;
+			GAIJI = CharInfo.GAIJI ;
 
-			return Char.rtnChar;
+			return CharInfo.rtnChar;
 		}
 
 
@@ -765,7 +765,7 @@ namespace KANDIC
 			SQLiteDataReader reader = null;
 
 			SQLiteConnection conn = new SQLiteConnection();
-			conn.ConnectionString = DateSource;
+			conn.ConnectionString = DataSource;
 			conn.SetPassword(DsPasswd);
 			conn.Open();
 
@@ -1086,7 +1086,7 @@ private void FontCombo_SelectedIndexChanged(object sender, System.EventArgs e)
 		private void InitDB()
 		{	// 外字消し
 			using (SQLiteConnection conn = new SQLiteConnection()) {
-				conn.ConnectionString = DateSource;
+				conn.ConnectionString = DataSource;
 				conn.SetPassword(DsPasswd);
 				conn.Open();
 
@@ -1218,7 +1218,7 @@ private void FontCombo_SelectedIndexChanged(object sender, System.EventArgs e)
 			int overlap = 0;
 
 			using (SQLiteConnection conn = new SQLiteConnection()) {
-				conn.ConnectionString = DateSource;
+				conn.ConnectionString = DataSource;
 				conn.SetPassword(DsPasswd);
 				conn.Open();
 				using (SQLiteCommand command = conn.CreateCommand()) {

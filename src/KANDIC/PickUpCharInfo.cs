@@ -37,7 +37,7 @@ namespace KANDIC
 
 			SqliteDBInfo SqDb = new SqliteDBInfo();
 			using (SQLiteConnection Conn = new SQLiteConnection()) {
-				Conn.ConnectionString = SqDb.DateSource;
+				Conn.ConnectionString = SqDb.DataSource;
 				Conn.SetPassword(SqDb.DsPasswd);
 				Conn.Open();
 
