@@ -220,8 +220,7 @@ namespace KANDIC
 					DbRelAlart(NewRel);
 				}
 
-				bool f;
-				f = getNewsDate();
+				bool f = getNewsDate();
 
 				label_WaitFor.Visible = false;
 				if (f) {
@@ -553,8 +552,8 @@ namespace KANDIC
 					form.ShowDialog();
 				}
 
-				form = new InfoBox("総画数", SokakuSu.ToString().PadLeft(6) 
-												, BusyuSokaku.ToString().PadLeft(6) 
+				form = new InfoBox("総画数", SokakuSu.PadLeft(6) 
+												, BusyuSokaku.PadLeft(6) 
 												, UNICODE.PadLeft(6) 
 												, IVSHEX.PadLeft(6) 
 												, YomiGana
@@ -582,15 +581,10 @@ namespace KANDIC
 			IvsStr.Visible = false;
 
 			string		wchr = "";
-			byte[]		wtyp = null;
-			byte[]		wchk = {0xFD ,0xFF};
-			int 		lenchk = 0 ; 
 
 			// 選択された文字列
 			if (Kanji_Plain.Visible) {
 				wchr = Kanji_Plain.SelectedText;
-				wtyp = System.Text.Encoding.Unicode.GetBytes(wchr);
-				lenchk = wtyp.Length;
 			}
 
 			PickUpCharInfo CharInfo = new PickUpCharInfo(wchr, MASTERTABLE);
@@ -677,8 +671,6 @@ namespace KANDIC
 
 				// バージョンチェック
 				string		Vpath = System.Environment.ExpandEnvironmentVariables("%USERPROFILE%");
-				string 		dir = Vpath + @"\kanjihakase\";
-				string 		fs2 = dir + @"version.txt";
 
 				if (LimitOut)
 				{
@@ -717,7 +709,7 @@ namespace KANDIC
 
 						if (!Directory.Exists(Dest1)) {
 							// Directoryがなければ作成
-							DirectoryInfo di = Directory.CreateDirectory(Dest1);
+							Directory.CreateDirectory(Dest1);
 						}
 
 						TargetUrl = "ftp://updates.example/www/ipa/exec/IPAVerUp.zip";
@@ -751,7 +743,7 @@ namespace KANDIC
 
 						string vwork = Dest1 + @"\IPAVerUp.exe";
 
-						Process p = Process.Start(vwork);
+						Process.Start(vwork);
 
 						FTP.Counter("PgVer", chk);
 						this.Close();
@@ -1072,7 +1064,7 @@ private void FontCombo_SelectedIndexChanged(object sender, System.EventArgs e)
 		private void EudcInit(String Addr)
 		{
 			Register Regi1 = new Register();
-			if (!Regi1.strSet("GaijiCode", @Addr))
+			if (!Regi1.strSet("GaijiCode", Addr))
 			{
 				Title = "初期化失敗";
 				Content = "レジストリーの初期化に失敗しました。" + "\r\n"
@@ -1259,7 +1251,6 @@ private void FontCombo_SelectedIndexChanged(object sender, System.EventArgs e)
 
 							// 異体字があるか
 							if (ivs != "") {
-								ivsmoji = "";
 								int ivsval = Convert.ToInt32(ivs, 16);
 								ivsmoji = Char.ConvertFromUtf32(ivsval);
 								kanji = kanji + ivsmoji;
